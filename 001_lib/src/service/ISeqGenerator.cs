@@ -1,0 +1,8 @@
+namespace lib.service
+{
+	public interface ISeqGenerator
+	{
+		//--------------------------------------------------------
+		decimal getNextKey(string a_key);
+	}
+}

@@ -1,0 +1,10 @@
+namespace lib.service
+{
+    /// <summary>
+    /// IService
+    /// </summary>
+    public interface IService
+    {
+        void connectServerService();
+    }
+}

@@ -1,0 +1,11 @@
+namespace lib.util
+{
+	/// <summary>
+	/// Description of StreamDirection.
+	/// </summary>
+	public enum StreamDirection
+	{
+		Read,
+		Write
+	}
+}
