@@ -1,40 +1,43 @@
 using lib.lang;
 
-internal class EncodedString
+namespace lib.lang
 {
-    internal static int Count()
+    internal class EncodedString
     {
-        return 0;
-    }
-
-    internal static object Current()
-    {
-        return null;
-    }
-
-    internal static void Init()
-    {
-    }
-
-    internal static string Invert(string text)
-    {
-        var s = "";
-        for (var index = 0; index < text.Length; index++)
+        internal static int Count()
         {
-            s += (char)(255 - (byte)text[index]);
+            return 0;
         }
-        var result = s;
-        return result;
-    }
 
-    internal static string Decode(string text)
-    {
-        var bytes = System.Convert.FromBase64String(text);
-        var s = System.Text.Encoding.Unicode.GetString(bytes, 0, bytes.Length);
-        return s;
-    }
+        internal static object Current()
+        {
+            return null;
+        }
 
-    internal static void Enable(bool enabled)
-    {
+        internal static void Init()
+        {
+        }
+
+        internal static string Invert(string text)
+        {
+            var s = "";
+            for (var index = 0; index < text.Length; index++)
+            {
+                s += (char)(255 - (byte)text[index]);
+            }
+            var result = s;
+            return result;
+        }
+
+        internal static string Decode(string text)
+        {
+            var bytes = System.Convert.FromBase64String(text);
+            var s = System.Text.Encoding.Unicode.GetString(bytes, 0, bytes.Length);
+            return s;
+        }
+
+        internal static void Enable(bool enabled)
+        {
+        }
     }
 }

@@ -40,7 +40,7 @@ namespace lib.convert
             {
                 String start = getTag(a_start_tag);
                 String end = getTag(a_end_tag);
-                String regex = start + EncodedString.Decode("") + start + end + EncodedString.Decode("XQArACkA") + end;
+                String regex = start + EncodedString.Decode("KAA/ADwAawBlAHkAPgBbAF4A") + start + end + EncodedString.Decode("XQArACkA") + end;
                 return Regex.Replace(a_template_string,regex, a_eval);
             }
             else
@@ -198,7 +198,7 @@ namespace lib.convert
 
         public String match(Match match)
         {
-            Object v = getKeyValue(match.Groups[EncodedString.Decode("")].Value);
+            Object v = getKeyValue(match.Groups[EncodedString.Decode("awBlAHkA")].Value);
             return (v==null) ? "" : v.ToString();
         }
     }

@@ -135,7 +135,7 @@ namespace lib.data
                 String c_name = c.ColumnName.ToLower();
                 if (!a_non_null_value_only || this[c.ColumnName] != null)
                 {
-                    a_dest_row[c.ColumnName] = this[c.ColumnName];
+                    a_dest_row[c.ColumnName] = this[c.ColumnName] ?? DBNull.Value;
                 }
             }
         }

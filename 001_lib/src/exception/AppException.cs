@@ -26,15 +26,15 @@ namespace lib.exception
 
         protected AppException(SerializationInfo info, StreamingContext context) : base(info, context) 
         {
-            reskey = info.GetString(EncodedString.Decode(""));
-            values = (String[])info.GetValue(EncodedString.Decode(""), typeof( String [] ));
+            reskey = info.GetString(EncodedString.Decode("cgBlAHMAawBlAHkA"));
+            values = (String[])info.GetValue(EncodedString.Decode("dgBhAGwAdQBlAHMA"), typeof( String [] ));
         }
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) 
         {
             base.GetObjectData(info, context);
-            info.AddValue(EncodedString.Decode(""), reskey);
-            info.AddValue(EncodedString.Decode(""), values);
+            info.AddValue(EncodedString.Decode("cgBlAHMAawBlAHkA"), reskey);
+            info.AddValue(EncodedString.Decode("dgBhAGwAdQBlAHMA"), values);
         }
 
         public String getReskey()

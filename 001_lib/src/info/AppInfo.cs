@@ -120,7 +120,7 @@ namespace lib.info
         {
             get
             {
-                return (CurrentDirectory + EncodedString.Decode(""));
+                return (CurrentDirectory + EncodedString.Decode("UwBhAHYAZQBkAFIAZQBwAG8AcgB0AC8A"));
             }
         }
 
@@ -128,7 +128,7 @@ namespace lib.info
         {
             get
             {
-                return (CurrentDirectory + EncodedString.Decode(""));
+                return (CurrentDirectory + EncodedString.Decode("UwB5AHMAdABlAG0AUwBlAHQAdQBwAC8A"));
             }
         }
 
@@ -136,7 +136,7 @@ namespace lib.info
         {
             get
             {
-                return (CurrentDirectory + EncodedString.Decode(""));
+                return (CurrentDirectory + EncodedString.Decode("UwB5AHMAdABlAG0ARABhAHQAYQAvAA=="));
             }
         }
 
@@ -144,7 +144,7 @@ namespace lib.info
         {
             get
             {
-                return (CurrentDirectory + EncodedString.Decode(""));
+                return (CurrentDirectory + EncodedString.Decode("TABvAGcALwA="));
             }
         }
     }

@@ -44,7 +44,7 @@ namespace lib.info
         public override String ToString()
         {
             return String.Format(
-                EncodedString.Decode("")
+                EncodedString.Decode("ewAwAH0AIAB7ADEAfQAuAHsAMgB9AC4AewAzAH0ALgB7ADQAfQA=")
                 , this.name, this.majorVersion, this.minorVersion, this.buildVersion, this.revisionVersion);
         }
     }

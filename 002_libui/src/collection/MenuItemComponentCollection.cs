@@ -70,6 +70,9 @@ namespace lib.ui.collection
 	}
 
 
+	public delegate void MenuItemComponentCollectionEventHandler(object sender, MenuItemComponentCollectionEventArgs e);
+
+
 	public class MenuItemComponentCollectionEventArgs : EventArgs 
 	{
 		public MenuItemComponent component;

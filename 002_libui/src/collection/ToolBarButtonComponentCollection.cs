@@ -70,6 +70,9 @@ namespace lib.ui.collection
 	}
 
 
+	public delegate void ToolBarButtonComponentCollectionEventHandler(object sender, ToolBarButtonComponentCollectionEventArgs e);
+
+
 	public class ToolBarButtonComponentCollectionEventArgs : EventArgs 
 	{
 		public ToolBarButtonComponent component;

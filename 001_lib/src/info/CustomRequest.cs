@@ -1,0 +1,9 @@
+using System;
+
+namespace lib.info
+{
+    [Serializable]
+    public class CustomRequest
+    {
+    }
+}

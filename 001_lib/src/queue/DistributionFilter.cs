@@ -1,0 +1,9 @@
+using System;
+
+namespace lib.queue
+{
+    [Serializable]
+    public class DistributionFilter
+    {
+    }
+}

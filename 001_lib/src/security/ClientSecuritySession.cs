@@ -1,0 +1,9 @@
+using System;
+
+namespace lib.security
+{
+    [Serializable]
+    public class ClientSecuritySession
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace lib.streaming
+{
+    [Serializable]
+    public class StreamingMessage
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace lib.ui.control
+{
+	public interface UIControl
+	{
+		void initializeUI();
+	}
+}
