@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using lib.exception;
 using lib.info;
 
 namespace lib.util
@@ -30,11 +31,7 @@ namespace lib.util
             {
                 return String.Format(template, a_values ?? new String[0]);
             }
-            if (a_values == null || a_values.Length == 0)
-            {
-                return a_reskey;
-            }
-            return a_reskey + "," + String.Join(",", a_values);
+            return new AppException(a_reskey, a_values).Message;
         }
 
         //--------------------------------------------------------
