@@ -47,6 +47,7 @@ public class DataTests
         ParameterRow withNulls = ParameterRow.createParameterRow(r, "A, C", true);
         Assert.Equal(2, withNulls.getParameterCount());
         Assert.Equal(DBNull.Value, withNulls["c"]);
+        Assert.Contains("<a>x</a>", withNulls.toXml());
         Assert.Equal("b=1", ParameterRow.createParameterRow(r, "B,C", false, DataRowVersion.Original).toDataString());
 
         ParameterRow p = new ParameterRow();
@@ -66,6 +67,7 @@ public class DataTests
         ParameterRow p = new ParameterRow();
         p.addParameter("Code", "A&B");
         p.addParameter("Amount", 12.5m);
+        p.addNullParameter("Empty");
         DataSet ds = new DataSet();
         ds.ReadXml(new StringReader(p.toXml()));
         Assert.Equal("VFPData", ds.DataSetName);
@@ -86,7 +88,9 @@ public class DataTests
         t.Rows.Add("new");
 
         Transaction tran = new Transaction();
-        tran.addSqlStatement("sql.key");
+        SqlParameterRow replace = new SqlParameterRow();
+        replace.addSqlReplaceParameter("TableName", "T");
+        tran.addSqlStatement("sql.key", null, replace);
         tran.addDataSet(ds);
         tran.addDataSet("ctl", ds);
         tran.addDataSetWithAuditTrail("ctl", ds);
@@ -96,6 +100,7 @@ public class DataTests
         SqlStatementTransactionObject sql = (SqlStatementTransactionObject)tran.transactions[0];
         Assert.Equal("sql.key", sql.sqlKey);
         Assert.Equal(0, ((ParameterRow)sql.paramRows[0]).getParameterCount());
+        Assert.True(sql.sqlParam.containSqlReplaceParameter("TableName"));
         Assert.Equal(1, ((DataSetTransactionObject)tran.transactions[1]).dataset.Tables["T"].Rows.Count);
         ControlDataSetTransactionObject plain = (ControlDataSetTransactionObject)tran.transactions[2];
         ControlDataSetTransactionObject audit = (ControlDataSetTransactionObject)tran.transactions[3];

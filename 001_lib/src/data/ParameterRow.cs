@@ -109,7 +109,7 @@ namespace lib.data
             {
                     Object k = e.Key;
                     Object v = e.Value;
-                    t.Columns.Add(new DataColumn(k.ToString(), v.GetType()));
+                    t.Columns.Add(new DataColumn(k.ToString(), v == null || v is DBNull ? typeof(String) : v.GetType()));
             }
             DataRow r = t.NewRow();
             e.Reset();
@@ -117,7 +117,7 @@ namespace lib.data
             {
                     Object k = e.Key;
                     Object v = e.Value;
-                    r[k.ToString()] = v;
+                    r[k.ToString()] = v ?? DBNull.Value;
             }
             t.Rows.Add(r);
             return Library.toVFPXml(t);

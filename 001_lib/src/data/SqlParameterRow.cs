@@ -24,7 +24,7 @@ namespace lib.data
 
         public Boolean containSqlReplaceParameter(String a_key)
         {
-            return this.sqlReplace.Contains(a_key);
+            return this.sqlReplace.Contains(a_key.ToLower());
         }
 
         public String toDataString()
