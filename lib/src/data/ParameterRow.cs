@@ -132,7 +132,6 @@ namespace lib.data
         {
             foreach (DataColumn c in a_dest_row.Table.Columns)
             {
-                String c_name = c.ColumnName.ToLower();
                 if (!a_non_null_value_only || this[c.ColumnName] != null)
                 {
                     a_dest_row[c.ColumnName] = this[c.ColumnName] ?? DBNull.Value;

@@ -58,8 +58,8 @@ namespace lib.info
         {
             get
             {
-                ClientSecuritySession s = (ClientSecuritySession)CurrentServerSecuritySession;
-                s = s == null ? (ClientSecuritySession)CurrentRemoteRequestSecuritySession : s;
+                ClientSecuritySession s = CurrentServerSecuritySession;
+                s = s == null ? CurrentRemoteRequestSecuritySession : s;
                 s = s == null ? _currentSecuritySession : s;
                 return s;
             }

@@ -18,8 +18,7 @@ namespace lib.info
 
 		public void setVersion(String a_version)
 		{
-			String s = a_version;
-			String[] v = s.Split(new char[] {'.'});
+			String[] v = a_version.Split(new char[] {'.'});
 			this.majorVersion = Convert.ToInt32(v[0]);
 			this.minorVersion = Convert.ToInt32(v[1]);
 			this.buildVersion = Convert.ToInt32(v[2]);

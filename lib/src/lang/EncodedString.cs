@@ -1,5 +1,3 @@
-using lib.lang;
-
 namespace lib.lang
 {
     internal class EncodedString
@@ -25,15 +23,13 @@ namespace lib.lang
             {
                 s += (char)(255 - (byte)text[index]);
             }
-            var result = s;
-            return result;
+            return s;
         }
 
         internal static string Decode(string text)
         {
             var bytes = System.Convert.FromBase64String(text);
-            var s = System.Text.Encoding.Unicode.GetString(bytes, 0, bytes.Length);
-            return s;
+            return System.Text.Encoding.Unicode.GetString(bytes, 0, bytes.Length);
         }
 
         internal static void Enable(bool enabled)
