@@ -15,26 +15,26 @@ namespace lib.convert
 
         public string convertTemplate(FileTemplateConvertorParams a_param)
         {
-            StringBuilder sb = new StringBuilder();			        
+            StringBuilder detail = new StringBuilder();			        
 			if (a_param.detailTemplate != null) 
 			{
 				foreach (DataRow dr in a_param.dataTable.Select()) 
 				{
-                    sb.Append(TemplateConvertor.convertTemplate(a_param.detailTemplate, dr) + Environment.NewLine);
+                    detail.Append(TemplateConvertor.convertTemplate(a_param.detailTemplate, dr) + Environment.NewLine);
 				}
 			}
 			IDictionary dic = new Hashtable();
-			StringBuilder sb1 = new StringBuilder();
+			StringBuilder header = new StringBuilder();
 			if (a_param.headerTemplate != null) 
 			{				
-				sb1.Append(TemplateConvertor.convertTemplate(a_param.headerTemplate, dic) + Environment.NewLine);
+				header.Append(TemplateConvertor.convertTemplate(a_param.headerTemplate, dic) + Environment.NewLine);
 			}
-			StringBuilder sb2 = new StringBuilder();
+			StringBuilder footer = new StringBuilder();
 			if (a_param.footerTemplate != null) 
 			{				
-				sb2.Append(TemplateConvertor.convertTemplate(a_param.footerTemplate, dic) + Environment.NewLine);
+				footer.Append(TemplateConvertor.convertTemplate(a_param.footerTemplate, dic) + Environment.NewLine);
 			}
-			return sb1.Append(sb).Append(sb2).ToString();       
+			return header.Append(detail).Append(footer).ToString();       
         }
      
     }

@@ -15,15 +15,15 @@ namespace lib.data
 
         public static Transaction mergeTransactions(params Transaction[] a_trans)
         {
-            Transaction a_tran = new Transaction();
+            Transaction merged = new Transaction();
             foreach (Transaction t in a_trans)
             {
                 foreach (Object o in t.transactions)
                 {
-                    a_tran.transactions.Add(o);
+                    merged.transactions.Add(o);
                 }
             }
-            return a_tran;
+            return merged;
         }
 
         public void addSqlStatement(String a_stmt_key)

@@ -19,40 +19,40 @@ namespace lib.util
         }
 
         //////////////////////////////////////////////////////////
-        public static Stream decompressStream(Stream a_output)
+        public static Stream decompressStream(Stream a_input)
         {
-            return new DeflateStream(a_output, CompressionMode.Decompress, true);
+            return new DeflateStream(a_input, CompressionMode.Decompress, true);
         }
 
         //////////////////////////////////////////////////////////
         public static void Compress(Stream a_input, Stream a_output)
         {
-            using (Stream m_output_zip = compressStream(a_output))
+            using (Stream output_zip = compressStream(a_output))
             {
                 int read;
                 byte[] data = new byte[BufferSize];
 
                 while ((read = a_input.Read(data, 0, BufferSize)) > 0)
                 {
-                    m_output_zip.Write(data, 0, read);
+                    output_zip.Write(data, 0, read);
                 }
-                m_output_zip.Close();
+                output_zip.Close();
             }
         }
 
         //////////////////////////////////////////////////////////
         public static void Decompress(Stream a_input, Stream a_output)
         {
-            using (Stream m_input_zip = decompressStream(a_input))
+            using (Stream input_zip = decompressStream(a_input))
             {
                 int read;
                 byte[] data = new byte[BufferSize];
 
-                while ((read = m_input_zip.Read(data, 0, BufferSize)) > 0)
+                while ((read = input_zip.Read(data, 0, BufferSize)) > 0)
                 {
                     a_output.Write(data, 0, read);
                 }
-                m_input_zip.Close();
+                input_zip.Close();
             }
         }
     }

@@ -32,32 +32,32 @@ namespace lib.ui.collection
 			}
 		}
 
-		public void Remove(MenuItemComponent C) 
+		public void Remove(MenuItemComponent a_component) 
 		{
-			List.Remove(C);
-			this.OnComponentRemoved(new MenuItemComponentCollectionEventArgs(C));
+			List.Remove(a_component);
+			this.OnComponentRemoved(new MenuItemComponentCollectionEventArgs(a_component));
 		}
 
-		public int Add(MenuItemComponent C) 
+		public int Add(MenuItemComponent a_component) 
 		{
-			int retVal = List.Add(C);
-			this.OnComponentAdded(new MenuItemComponentCollectionEventArgs(C));
+			int retVal = List.Add(a_component);
+			this.OnComponentAdded(new MenuItemComponentCollectionEventArgs(a_component));
 			return retVal;
 		}
 
-		public void AddRange(MenuItemComponent[] C) 
+		public void AddRange(MenuItemComponent[] a_components) 
 		{
-			foreach (MenuItemComponent item in C)
+			foreach (MenuItemComponent item in a_components)
 			{
 				List.Add(item);
 				this.OnComponentAdded(new MenuItemComponentCollectionEventArgs(item));
 			}
 		}
 
-		public void Insert(int index, MenuItemComponent C) 
+		public void Insert(int index, MenuItemComponent a_component) 
 		{
-			List.Insert(index, C);
-			this.OnComponentAdded(new MenuItemComponentCollectionEventArgs(C));
+			List.Insert(index, a_component);
+			this.OnComponentAdded(new MenuItemComponentCollectionEventArgs(a_component));
 		}
 		
 		public MenuItemComponent this[int index] 

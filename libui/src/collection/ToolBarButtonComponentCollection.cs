@@ -32,32 +32,32 @@ namespace lib.ui.collection
 			}
 		}
 
-		public void Remove(ToolBarButtonComponent C) 
+		public void Remove(ToolBarButtonComponent a_component) 
 		{
-			List.Remove(C);
-			this.OnComponentRemoved(new ToolBarButtonComponentCollectionEventArgs(C));
+			List.Remove(a_component);
+			this.OnComponentRemoved(new ToolBarButtonComponentCollectionEventArgs(a_component));
 		}
 
-		public int Add(ToolBarButtonComponent C) 
+		public int Add(ToolBarButtonComponent a_component) 
 		{
-			int retVal = List.Add(C);
-			this.OnComponentAdded(new ToolBarButtonComponentCollectionEventArgs(C));
+			int retVal = List.Add(a_component);
+			this.OnComponentAdded(new ToolBarButtonComponentCollectionEventArgs(a_component));
 			return retVal;
 		}
 
-		public void AddRange(ToolBarButtonComponent[] C) 
+		public void AddRange(ToolBarButtonComponent[] a_components) 
 		{
-			foreach (ToolBarButtonComponent item in C)
+			foreach (ToolBarButtonComponent item in a_components)
 			{
 				List.Add(item);
 				this.OnComponentAdded(new ToolBarButtonComponentCollectionEventArgs(item));
 			}
 		}
 
-		public void Insert(int index, ToolBarButtonComponent C) 
+		public void Insert(int index, ToolBarButtonComponent a_component) 
 		{
-			List.Insert(index, C);
-			this.OnComponentAdded(new ToolBarButtonComponentCollectionEventArgs(C));
+			List.Insert(index, a_component);
+			this.OnComponentAdded(new ToolBarButtonComponentCollectionEventArgs(a_component));
 		}
 		
 		public ToolBarButtonComponent this[int index] 
